@@ -11,6 +11,7 @@ using System.Web;
 using System.Runtime.CompilerServices;
 using Logger;
 using System.Diagnostics;
+using Redemption;
 
 namespace PSTWriter
 {
@@ -78,5 +79,40 @@ namespace PSTWriter
             return attachSavePath;
         } //end SaveAttachToFile(string attachSavePath, TORTEZA.SysMessagingItems.Attachment attach)
         #endregion SaveAttachToFile(string attachSavePath, TORTEZA.SysMessagingItems.Attachment attach)
+
+        #region RedemptionWriter(string pstPath, LogFile logFile)
+        /// <summary>
+        /// Writes to the PST file at pstPath and logs to logFile.
+        /// </summary>
+        public RedemptionWriter(string pstPath, LogFile logFile) : base(pstPath, logFile)
+        {
+        } //end RedemptionWriter(string pstPath, LogFile logFile)
+        #endregion RedemptionWriter(string pstPath, LogFile logFile)
+
+        #region Write(MailItem item)
+        /// <summary>
+        /// Writes the item as a new message in the PST file, adding each attachment from its temp file.
+        /// </summary>
+        public override void Write(MailItem item)
+        {
+            RDOSession session = new RDOSession();
+            RDOPstStore store = session.LogonPstStore(m_strPstPath);
+            RDOMail mail = store.IPMRootFolder.Items.Add();
+
+            foreach (Attachment attach in item.Attachments)
+            {
+                string attachSavePath = SaveAttachToFile(string.Empty, attach);
+
+                if (File.Exists(attachSavePath))
+                {
+                    mail.Attachments.Add(attachSavePath);
+                    File.Delete(attachSavePath);
+                }
+            }
+
+            mail.Save();
+            session.Logoff();
+        } //end Write(MailItem item)
+        #endregion Write(MailItem item)
     } //end class RedemptionWriter
 } //end namespace PSTWriter

@@ -1,0 +1,37 @@
+using Logger;
+using TORTEZA.SysMessagingItems;
+
+namespace TORTEZA.IWriter
+{
+    /// <summary>
+    /// Writes the info taken from a mail item to a store.
+    /// </summary>
+    public interface IWriter
+    {
+        void Write(MailItem item);
+    }
+}
+
+namespace TORTEZA.SysWriterCommon
+{
+}
+
+namespace PSTWriter
+{
+    /// <summary>
+    /// Base of the writers to a PST file: holds the file's path and the log file.
+    /// </summary>
+    public abstract class PSTWriter : TORTEZA.IWriter.IWriter
+    {
+        protected string m_strPstPath;
+        protected LogFile m_objLogFile;
+
+        public PSTWriter(string pstPath, LogFile logFile)
+        {
+            m_strPstPath = pstPath;
+            m_objLogFile = logFile;
+        }
+
+        public abstract void Write(MailItem item);
+    }
+}
