@@ -10,5 +10,5 @@ namespace TORTEZA.SysMessagingItems
         public String FileName { get; set; }
         public String DisplayName { get; set; }
         public byte[] AsArray { get; set; }
-    }
-}
+    } //end class Attachment
+} //end namespace TORTEZA.SysMessagingItems

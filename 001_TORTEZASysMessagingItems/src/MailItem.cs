@@ -8,5 +8,5 @@ namespace TORTEZA.SysMessagingItems
     public class MailItem
     {
         public List<Attachment> Attachments { get; } = new List<Attachment>();
-    }
-}
+    } //end class MailItem
+} //end namespace TORTEZA.SysMessagingItems

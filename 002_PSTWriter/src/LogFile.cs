@@ -24,5 +24,5 @@ namespace Logger
             File.AppendAllText(m_strPath, DateTime.Now + " " + text + Environment.NewLine);
         } //end LogInformation(string text)
         #endregion LogInformation(string text)
-    }
-}
+    } //end class LogFile
+} //end namespace Logger

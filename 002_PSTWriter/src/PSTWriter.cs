@@ -9,8 +9,8 @@ namespace TORTEZA.IWriter
     public interface IWriter
     {
         void Write(MailItem item);
-    }
-}
+    } //end interface IWriter
+} //end namespace TORTEZA.IWriter
 
 namespace TORTEZA.SysWriterCommon
 {
@@ -26,12 +26,12 @@ namespace PSTWriter
         protected string m_strPstPath;
         protected LogFile m_objLogFile;
 
-        public PSTWriter(string pstPath, LogFile logFile)
+        protected PSTWriter(string pstPath, LogFile logFile)
         {
             m_strPstPath = pstPath;
             m_objLogFile = logFile;
         }
 
         public abstract void Write(MailItem item);
-    }
-}
+    } //end class PSTWriter
+} //end namespace PSTWriter

@@ -80,14 +80,9 @@ namespace PSTWriter
         } //end SaveAttachToFile(string attachSavePath, TORTEZA.SysMessagingItems.Attachment attach)
         #endregion SaveAttachToFile(string attachSavePath, TORTEZA.SysMessagingItems.Attachment attach)
 
-        #region RedemptionWriter(string pstPath, LogFile logFile)
-        /// <summary>
-        /// Writes to the PST file at pstPath and logs to logFile.
-        /// </summary>
         public RedemptionWriter(string pstPath, LogFile logFile) : base(pstPath, logFile)
         {
-        } //end RedemptionWriter(string pstPath, LogFile logFile)
-        #endregion RedemptionWriter(string pstPath, LogFile logFile)
+        }
 
         #region Write(MailItem item)
         /// <summary>
