@@ -10,6 +10,9 @@ namespace Logger
     {
         private string m_strPath;
 
+        /// <summary>
+        /// Logs to the file at path.
+        /// </summary>
         public LogFile(string path)
         {
             m_strPath = path;

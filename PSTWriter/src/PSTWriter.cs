@@ -26,6 +26,9 @@ namespace PSTWriter
         protected string m_strPstPath;
         protected LogFile m_objLogFile;
 
+        /// <summary>
+        /// Keeps the PST file's path and the log file.
+        /// </summary>
         protected PSTWriter(string pstPath, LogFile logFile)
         {
             m_strPstPath = pstPath;

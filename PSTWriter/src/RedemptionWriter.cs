@@ -80,6 +80,9 @@ namespace PSTWriter
         } //end SaveAttachToFile(string attachSavePath, TORTEZA.SysMessagingItems.Attachment attach)
         #endregion SaveAttachToFile(string attachSavePath, TORTEZA.SysMessagingItems.Attachment attach)
 
+        /// <summary>
+        /// Writes to the PST file at pstPath and logs failures to logFile.
+        /// </summary>
         public RedemptionWriter(string pstPath, LogFile logFile) : base(pstPath, logFile)
         {
         }
